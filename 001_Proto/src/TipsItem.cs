@@ -1,0 +1,29 @@
+namespace Proto
+{
+  using System;
+  
+  
+  /// <summary>
+  /// One tips entry; it carries no fields.
+  /// </summary>
+  public class TipsItem : ProtoMessage, IDisposable, IObjectInPool
+  {
+    public TipsItem() {
+      m_field_size = 0;
+      init_fields();
+      reset();
+    }
+    public void reset() {
+    }
+    public void Dispose() {
+      ProtoFactory.Instance().recycle_instance<TipsItem>("TipsItem", this);
+    }
+    public override void Serialize(ProtoWriterStream stream) {
+      serialize_stream(stream);
+    }
+    public override void Deserialize(ProtoReaderStream stream) {
+      this.reset();
+      this.unserialize_stream(stream);
+    }
+  }
+}

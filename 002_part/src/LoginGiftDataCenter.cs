@@ -1,0 +1,4 @@
+public class LoginGiftDataCenter
+{
+    public static bool showIcon;
+}

@@ -1,0 +1,5 @@
+public class VipDataCenter
+{
+    public static VipInfoVO vipInfo;
+    public static bool isBuyVip;
+}
