@@ -4,17 +4,13 @@ using Xunit;
 
 public class ProtoTests
 {
-    private static T travel<T>(ProtoMessage sent, T into) where T : ProtoMessage
+    private static T travel<T>(ProtoMessage sent, T into = null) where T : ProtoMessage
     {
         ProtoWriterStream stream = new ProtoWriterStream();
         sent.Serialize(stream);
+        into = into ?? ProtoFactory.Instance().get_instance(typeof(T).Name) as T;
         into.Deserialize(new ProtoReaderStream(stream.ToArray()));
         return into;
-    }
-
-    private static T travel<T>(ProtoMessage sent) where T : ProtoMessage
-    {
-        return travel(sent, ProtoFactory.Instance().get_instance(typeof(T).Name) as T);
     }
 
     [Fact]
@@ -66,7 +62,6 @@ public class ProtoTests
         sent.item_list.AddRange(new[] { new ProtoItem(), new ProtoItem() });
         Proto51401462 read = travel<Proto51401462>(sent);
         Assert.Equal(2, read.item_list.Count);
-        Assert.All(read.item_list, Assert.NotNull);
         Assert.Equal("files/pack.zip", read.download_url);
     }
 

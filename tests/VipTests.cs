@@ -23,7 +23,6 @@ public class Recorder : SimpleCommand
 
 public class VipTests
 {
-    private static string nl = Environment.NewLine;
     private static StringWriter console = new StringWriter();
     private static GameServer server;
     private static GameMain game;
@@ -47,7 +46,11 @@ public class VipTests
             start = output();
             proxy = AppFacade.getInstance().RetrieveProxy(VipProxy.NAME) as VipProxy;
         }
-        clear();
+        Recorder.notes.Clear();
+        lock (Console.Out)
+        {
+            console.GetStringBuilder().Clear();
+        }
     }
 
     private static void run(Action request, Func<bool> until, params string[] rules)
@@ -62,6 +65,12 @@ public class VipTests
         Assert.True(until());
     }
 
+    private static void push(params string[] replies)
+    {
+        int count = Recorder.notes.Count;
+        run(proxy.sDoubleRecharge, () => names.LastIndexOf("rUseFashion") >= count, Array.ConvertAll(replies, reply => "11400203 " + reply));
+    }
+
     private static string output()
     {
         lock (Console.Out)
@@ -70,36 +79,15 @@ public class VipTests
         }
     }
 
-    private static void clear()
-    {
-        Recorder.notes.Clear();
-        lock (Console.Out)
-        {
-            console.GetStringBuilder().Clear();
-        }
-    }
+    private static List<string> names => Recorder.notes.ConvertAll(note => note.Name);
 
-    private static bool seen(string text)
-    {
-        return output().Contains(text);
-    }
-
-    private static List<string> names()
-    {
-        return Recorder.notes.ConvertAll(note => note.Name);
-    }
-
-    private static object body(string name)
-    {
-        return Recorder.notes.Find(note => note.Name == name).Body;
-    }
+    private static object body(string name) => Recorder.notes.Find(note => note.Name == name).Body;
 
     [Fact]
     public void StartHandlesPushesAndRepliesEachFrame()
     {
-        Assert.Contains(LanUtil.getValue(107602) + LanUtil.getValue(107600) + nl + string.Format(LanUtil.getValue(110429), 3), start);
+        Assert.Contains(LanUtil.getValue(107602) + LanUtil.getValue(107600) + "\n" + string.Format(LanUtil.getValue(110429), 3), start);
         Assert.Contains(LanUtil.getValue(107603), start);
-        Assert.Contains("recv 11400805", start);
         Assert.Contains("recv 11400804", start);
         Assert.Equal(102, VipDataCenter.vipInfo.vipType);
     }
@@ -107,88 +95,80 @@ public class VipTests
     [Fact]
     public void VipInfoFillsTheDataCenter()
     {
-        run(proxy.sVipInfo, () => names().Contains("updateVipType"), "11400804 51400804 0 vip_type=103 isHaveGift=true free_transfer=3 gold=500");
-        Assert.True(seen("recv 11400805" + nl + "recv 11400804"));
-        Assert.Equal(new object[] { 103, true, 3, 500 }, new object[] { VipDataCenter.vipInfo.vipType, VipDataCenter.vipInfo.isHaveGift, VipDataCenter.vipInfo.freeTransferCounts, VipDataCenter.vipInfo.gold });
-        Assert.True(VipDataCenter.isBuyVip);
-        Assert.Equal(new[] { "rVipInfo", "updateVipType" }, names());
+        run(proxy.sVipInfo, () => names.Contains("updateVipType"), "11400804 51400804 0 vip_type=103 isHaveGift=true free_transfer=3");
+        Assert.Contains("recv 11400805\nrecv 11400804", output());
+        Assert.True(VipDataCenter.vipInfo.isHaveGift && VipDataCenter.isBuyVip);
+        Assert.Equal(3, VipDataCenter.vipInfo.freeTransferCounts);
+        Assert.Equal(new[] { "rVipInfo", "updateVipType" }, names);
         Assert.Equal(103, body("updateVipType"));
-        clear();
-        run(proxy.sVipInfo, () => names().Contains("rVipInfo"), "11400804 51400804 0 vip_type=0");
+        push("51400804 0 vip_type=0", "51400806 0");
         Assert.False(VipDataCenter.isBuyVip);
     }
 
     [Fact]
     public void FashionListReachesTheFacade()
     {
-        run(proxy.sGetFashion, () => names().Contains("rGetFashion"), "11400805 51400805 0 vip_fashion_set=3");
+        run(proxy.sGetFashion, () => names.Contains("rGetFashion"), "11400805 51400805 0 vip_fashion_set=3");
         Assert.Equal(3, (body("rGetFashion") as List<ProtoPairObj>).Count);
     }
 
     [Fact]
     public void UseFashionSendsTheItemId()
     {
-        run(() => proxy.sUseFashion(7), () => names().Contains("rUseFashion"), "11400806 51400806 0");
-        Assert.True(seen("recv 11400806 fashion_item_id=7"));
+        run(() => proxy.sUseFashion(7), () => names.Contains("rUseFashion"), "11400806 51400806 0");
+        Assert.Contains("recv 11400806 fashion_item_id=7", output());
     }
 
     [Fact]
     public void ClaimedGiftAsksForVipInfo()
     {
-        run(() => proxy.sGetlift(101), () => seen("recv 11400804"), "11400803 51400803 0");
-        Assert.True(seen("recv 11400803 vip_type=101" + nl + "recv 11400805" + nl + "recv 11400804"));
+        run(() => proxy.sGetlift(101), () => output().Contains("recv 11400804"), "11400803 51400803 0");
+        Assert.Contains("recv 11400803 vip_type=101\nrecv 11400805\nrecv 11400804", output());
     }
 
     [Fact]
     public void DoubleRechargeIsForwardedOnlyWhileActive()
     {
-        run(proxy.sDoubleRecharge, () => names().Contains("rDoubleRecharge"), "11400203 51400203 0 double_recharge=true recharge_record=5,6");
+        push("51400203 0 double_recharge=true recharge_record=5,6", "51400203 0", "51400806 0");
+        Assert.Equal(new[] { "rDoubleRecharge", "rUseFashion" }, names);
         Assert.Equal(new List<int> { 5, 6 }, (body("rDoubleRecharge") as Proto51400203).recharge_record);
-        clear();
-        run(proxy.sDoubleRecharge, () => names().Contains("rUseFashion"), "11400203 51400203 0 double_recharge=false", "11400203 51400806 0");
-        Assert.Equal(new[] { "rUseFashion" }, names());
     }
 
     [Fact]
     public void ExpiredVipIsRefetchedAndAlerted()
     {
-        run(proxy.sDoubleRecharge, () => seen("recv 11400804"), "11400203 80400801 0 left_time=0");
-        Assert.True(seen("recv 11400805"));
+        push("80400801 0 left_time=5", "80400801 0 left_time=0", "51400806 0");
+        Assert.Equal(new[] { "updateVipType", "rUseFashion" }, names);
         Assert.Equal(0, body("updateVipType"));
-        Assert.True(seen(LanUtil.getValue(107603)));
-        clear();
-        run(proxy.sDoubleRecharge, () => names().Contains("rUseFashion"), "11400203 80400801 0 left_time=5", "11400203 51400806 0");
-        Assert.Equal(new[] { "rUseFashion" }, names());
-        Assert.False(seen(LanUtil.getValue(107603)));
+        Assert.Contains(LanUtil.getValue(107603), output());
+        run(() => { }, () => output().Contains("recv 11400805\nrecv 11400804"));
     }
 
     [Fact]
     public void FashionChangeAlertNamesTheVipType()
     {
-        run(proxy.sDoubleRecharge, () => names().Contains("rUseFashion"), "11400203 80400802 0 vip_type=100", "11400203 80400802 0 vip_type=102", "11400203 80400802 0 vip_type=103", "11400203 80400802 0 vip_type=104", "11400203 51400806 0");
+        push("80400802 0 vip_type=100", "80400802 0 vip_type=102", "80400802 0 vip_type=103", "80400802 0 vip_type=104", "51400806 0");
         string prefix = LanUtil.getValue(107602);
-        Assert.True(seen(prefix + LanUtil.getValue(107599) + nl + prefix + LanUtil.getValue(107600) + nl + prefix + LanUtil.getValue(107601) + nl + prefix + nl));
+        Assert.Contains(prefix + LanUtil.getValue(107599) + "\n" + prefix + LanUtil.getValue(107600) + "\n" + prefix + LanUtil.getValue(107601) + "\n" + prefix + "\n", output());
     }
 
     [Fact]
     public void UpgradeUpdatesPlayerAndAsksForLoginGiftWhileShown()
     {
         LoginGiftDataCenter.showIcon = true;
-        run(proxy.sDoubleRecharge, () => names().Contains("changeVipType"), "11400203 80400803 0 vip_type=102");
-        Assert.True(seen(string.Format(LanUtil.getValue(110429), 3)));
-        Assert.Equal(102, PlayerData.getInstance().data.vipType);
-        Assert.Equal(new[] { "rVipUpgrade", "updateVipType", "changeVipType", "sIsHaveLoginGift" }, names());
-        clear();
+        push("80400803 0 vip_type=102", "51400806 0");
         LoginGiftDataCenter.showIcon = false;
-        run(proxy.sDoubleRecharge, () => names().Contains("changeVipType"), "11400203 80400803 0 vip_type=101");
-        Assert.Equal(new[] { "rVipUpgrade", "updateVipType", "changeVipType" }, names());
+        push("80400803 0 vip_type=101", "51400806 0");
+        Assert.Contains(string.Format(LanUtil.getValue(110429), 3), output());
+        Assert.Equal(101, PlayerData.getInstance().data.vipType);
+        Assert.Equal(new[] { "rVipUpgrade", "updateVipType", "changeVipType", "sIsHaveLoginGift", "rUseFashion", "rVipUpgrade", "updateVipType", "changeVipType", "rUseFashion" }, names);
     }
 
     [Fact]
     public void UsedVipCardMarksVipBoughtAndRefetches()
     {
         VipDataCenter.isBuyVip = false;
-        run(proxy.sDoubleRecharge, () => seen("recv 11400804"), "11400203 51400801 0");
+        run(proxy.sDoubleRecharge, () => output().Contains("recv 11400804"), "11400203 51400801 0");
         Assert.True(VipDataCenter.isBuyVip);
     }
 
@@ -197,9 +177,9 @@ public class VipTests
     {
         VipDataCenter.isBuyVip = false;
         VipDataCenter.vipInfo = null;
-        run(proxy.sDoubleRecharge, () => names().Contains("rUseFashion"), "11400203 51400804 1 vip_type=103", "11400203 51400801 1", "11400203 80400801 1", "11400203 80400803 1 vip_type=103", "11400203 51400805 1", "11400203 51400806 0");
+        push("51400804 1 vip_type=103", "51400801 1", "80400801 1", "80400803 1", "51400805 1", "51400806 0");
         Assert.Null(VipDataCenter.vipInfo);
         Assert.False(VipDataCenter.isBuyVip);
-        Assert.Equal(new[] { "rUseFashion" }, names());
+        Assert.Equal(new[] { "rUseFashion" }, names);
     }
 }

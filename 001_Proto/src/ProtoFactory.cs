@@ -15,9 +15,7 @@ namespace Proto
       return m_instance;
     }
     public void recycle_instance<T>(string name, T obj) where T : IObjectInPool {
-      if (!m_pool.ContainsKey(name)) {
-        m_pool[name] = new Stack<IObjectInPool>();
-      }
+      m_pool.TryAdd(name, new Stack<IObjectInPool>());
       m_pool[name].Push(obj);
     }
     public ProtoMessage get_instance(string name) {

@@ -6,7 +6,7 @@ namespace Proto
   
   
   /// <summary>
-  /// Base of every message: its field slots, written as slot index and value for each slot that holds one.
+  /// Base of every message: its field slots, each written as slot index and value.
   /// </summary>
   public abstract class ProtoMessage
   {

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 
-/// <summary>
-/// Texts by id from the language table, lan.txt beside the program, one id=text a line.
-/// </summary>
 public class LanUtil
 {
     private static Dictionary<int, string> values;

@@ -10,10 +10,7 @@ namespace AssemblyCSharp
 
         public static void addEventListener(string id, Action<object> handler)
         {
-            if (!listeners.ContainsKey(id))
-            {
-                listeners[id] = new List<Action<object>>();
-            }
+            listeners.TryAdd(id, new List<Action<object>>());
             listeners[id].Add(handler);
         }
 

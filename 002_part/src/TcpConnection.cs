@@ -6,9 +6,6 @@ using Proto;
 
 namespace AssemblyCSharp
 {
-    /// <summary>
-    /// Each packet travels as int32 body length, int32 message id, int32 error code, then the body.
-    /// </summary>
     public class TcpConnection : IConnection
     {
         private TcpClient client;

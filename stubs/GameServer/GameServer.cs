@@ -1,4 +1,4 @@
-// Stand-in for the game's server: prints each request it receives and answers from a rules file, lines "WHEN ID ERROR field=value ...".
+// Stand-in for the game's server: prints the requests it receives and answers them from a rules file.
 using System;
 using System.Collections;
 using System.IO;
@@ -99,7 +99,7 @@ public class GameServer
 
     private static object parse(Type type, string text)
     {
-        if (type == typeof(int) || type == typeof(bool) || type == typeof(string))
+        if (!type.IsGenericType)
         {
             return Convert.ChangeType(text, type);
         }

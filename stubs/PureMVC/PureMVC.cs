@@ -23,8 +23,8 @@ namespace PureMVC.Patterns
             Body = body;
         }
 
-        public string Name { get; private set; }
-        public object Body { get; private set; }
+        public string Name { get; }
+        public object Body { get; }
     }
 
     public class Notifier
@@ -42,7 +42,7 @@ namespace PureMVC.Patterns
             ProxyName = name;
         }
 
-        public string ProxyName { get; private set; }
+        public string ProxyName { get; }
     }
 
     public class SimpleCommand : Notifier
@@ -55,7 +55,7 @@ namespace PureMVC.Patterns
     public class Facade : Notifier
     {
         public static Facade Instance;
-        private Dictionary<string, List<Type>> commands = new Dictionary<string, List<Type>>();
+        private Dictionary<string, Type> commands = new Dictionary<string, Type>();
         private Dictionary<string, Proxy> proxies = new Dictionary<string, Proxy>();
 
         public Facade()
@@ -65,11 +65,7 @@ namespace PureMVC.Patterns
 
         public void RegisterCommand(string name, Type commandType)
         {
-            if (!commands.ContainsKey(name))
-            {
-                commands[name] = new List<Type>();
-            }
-            commands[name].Add(commandType);
+            commands[name] = commandType;
         }
 
         public void RegisterProxy(Proxy proxy)
@@ -84,13 +80,10 @@ namespace PureMVC.Patterns
 
         public override void SendNotification(string name, object body = null)
         {
-            List<Type> types;
-            if (commands.TryGetValue(name, out types))
+            Type type;
+            if (commands.TryGetValue(name, out type))
             {
-                foreach (Type type in types.ToArray())
-                {
-                    (Activator.CreateInstance(type) as SimpleCommand).Execute(new Notification(name, body));
-                }
+                (Activator.CreateInstance(type) as SimpleCommand).Execute(new Notification(name, body));
             }
         }
     }
