@@ -34,10 +34,10 @@ public class VipProxy : Proxy
     {
         if (((AssemblyCSharp.ByteCode)bc).getErrorCode() == 0)
         {
-            Proto80400802 dtw = AssemblyCSharp.MsgUtil.unSerialize(((AssemblyCSharp.ByteCode)bc).getBody(), typeof(Proto80400802)) as Proto80400802;
+            Proto80400802 proto = AssemblyCSharp.MsgUtil.unSerialize(((AssemblyCSharp.ByteCode)bc).getBody(), typeof(Proto80400802)) as Proto80400802;
 
             string type = "";
-            switch (dtw.vip_type)
+            switch (proto.vip_type)
             {
                 // Types 100 and 101 share one name. Any other type leaves the name empty, so the
                 // alert shows only the prefix text.
@@ -158,15 +158,15 @@ public class VipProxy : Proxy
     {
         if (((AssemblyCSharp.ByteCode)obj).getErrorCode() == 0)
         {
-            Proto80400803 dtw = AssemblyCSharp.MsgUtil.unSerialize(((AssemblyCSharp.ByteCode)obj).getBody(), typeof(Proto80400803)) as Proto80400803;
+            Proto80400803 proto = AssemblyCSharp.MsgUtil.unSerialize(((AssemblyCSharp.ByteCode)obj).getBody(), typeof(Proto80400803)) as Proto80400803;
             // The shown level is the type's remainder past 100 plus one, so vip_type 102 displays
             // as level 3. The new type is written to player data and then broadcast to the icon
             // and to facade listeners.
-            OperateAlert.getInstance().show(string.Format(LanUtil.getValue(110429), (dtw.vip_type % 100 + 1).ToString()));
-            AssemblyCSharp.PlayerData.getInstance().data.vipType = dtw.vip_type;
+            OperateAlert.getInstance().show(string.Format(LanUtil.getValue(110429), (proto.vip_type % 100 + 1).ToString()));
+            AssemblyCSharp.PlayerData.getInstance().data.vipType = proto.vip_type;
             SendNotification("rVipUpgrade");
-            SendNotification("updateVipType", dtw.vip_type);
-            AssemblyCSharp.AppFacade.getInstance().SendNotification("changeVipType", dtw.vip_type);
+            SendNotification("updateVipType", proto.vip_type);
+            AssemblyCSharp.AppFacade.getInstance().SendNotification("changeVipType", proto.vip_type);
             // The login gift check is only requested while its icon is showing.
             if (LoginGiftDataCenter.showIcon) SendNotification("sIsHaveLoginGift");
         }
