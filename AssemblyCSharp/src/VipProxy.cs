@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Proto;
 using PureMVC.Interfaces;
 using PureMVC.Patterns;
@@ -80,9 +79,7 @@ public class VipProxy : Proxy
         {
             Proto51400805 proto = AssemblyCSharp.MsgUtil.unSerialize(((AssemblyCSharp.ByteCode)bc).getBody(), typeof(Proto51400805)) as Proto51400805;
 
-            List<ProtoPairObj> ls = new List<ProtoPairObj>();
-            ls = proto.vip_fashion_set;
-            AssemblyCSharp.AppFacade.getInstance().SendNotification("rGetFashion", ls);
+            AssemblyCSharp.AppFacade.getInstance().SendNotification("rGetFashion", proto.vip_fashion_set);
         }
     }
 
