@@ -136,7 +136,6 @@ public class VipProxy : Proxy
             VipDataCenter.vipInfo.gold = proto.gold;
             VipDataCenter.vipInfo.vip_gift = proto.vip_gift;
             VipDataCenter.vipInfo.freeReliveTimes = proto.free_relive_times;
-            VipDataCenter.vipInfo.freePracticeCounts = proto.free_dg_pro_cool;
             // A vipType of 0 means no membership, and any other value means the player has bought
             // VIP.
             if (VipDataCenter.vipInfo.vipType == 0)
