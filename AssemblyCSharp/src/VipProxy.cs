@@ -202,7 +202,7 @@ public class VipProxy : Proxy
         }
     }
 
-    private void yesHander()
+    private void yesHandler()
     {
         SendNotification("menuOpen", new AssemblyCSharp.ModuleParam("vip", 0, 1, null));
     }
